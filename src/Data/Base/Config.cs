@@ -1,0 +1,15 @@
+namespace TeldaVik.Data.Base
+{
+    /**
+     * Config 모델
+     */
+    public class Config
+    {
+        public string Key;
+        public string Value;
+
+        public Config()
+        {
+        }
+    }
+}
