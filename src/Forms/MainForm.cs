@@ -57,7 +57,7 @@ namespace TeldaVik.Forms
                 AppUtil.autoRunSetting(true);
             }
 
-            Site[] siteInfos = siteService.list();
+            var siteInfos = siteService.list();
 
             foreach (Site site in siteInfos)
             {
