@@ -133,6 +133,22 @@ public class MainFormTests
     }
 
     [Fact]
+    public void BackForwardAndReloadDoNothingWithoutASiteTab()
+    {
+        TestApp.EmptySites();
+        TestApp.WhenOpen(f => f is SiteAddForm, dialog => TestApp.Find<Button>(dialog, "cancelBtn").PerformClick());
+
+        using (MainForm form = TestApp.Start())
+        {
+            Assert.Empty(TestApp.Tabs(form));
+            foreach (string name in new[] { "webPrevBtn", "webNextBtn", "webReloadBtn" })
+            {
+                TestApp.Find<Button>(form, name).PerformClick();
+            }
+        }
+    }
+
+    [Fact]
     public void SettingsTurnAutoRunOffForTheNextStart()
     {
         TestApp.EmptySites().insert(new Site { Domain = "one.example" });

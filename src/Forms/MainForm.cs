@@ -500,7 +500,7 @@ namespace TeldaVik.Forms
 
         private void webPrevBtn_Click(object sender, EventArgs e)
         {
-            if (tabControl.SelectedTab.GetType() != typeof(SiteTabPage))
+            if (tabControl.SelectedTab == null || tabControl.SelectedTab.GetType() != typeof(SiteTabPage))
             {
                 return;
             }
@@ -518,7 +518,7 @@ namespace TeldaVik.Forms
 
         private void webNextBtn_Click(object sender, EventArgs e)
         {
-            if (tabControl.SelectedTab.GetType() != typeof(SiteTabPage))
+            if (tabControl.SelectedTab == null || tabControl.SelectedTab.GetType() != typeof(SiteTabPage))
             {
                 return;
             }
@@ -537,7 +537,7 @@ namespace TeldaVik.Forms
 
         private void webReloadBtn_Click(object sender, EventArgs e)
         {
-            if (tabControl.SelectedTab.GetType() != typeof(SiteTabPage))
+            if (tabControl.SelectedTab == null || tabControl.SelectedTab.GetType() != typeof(SiteTabPage))
             {
                 return;
             }
