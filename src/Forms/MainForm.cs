@@ -11,6 +11,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
 
@@ -43,7 +44,7 @@ namespace TeldaVik.Forms
             siteService = new SiteService();
             configService = new ConfigService();
         }
-        private void MainForm_Load(object sender, EventArgs e)
+        private async void MainForm_Load(object sender, EventArgs e)
         {
             versionLb.Text = "version " + version;
             mainFormViewSetting();
@@ -61,7 +62,7 @@ namespace TeldaVik.Forms
 
             foreach (Site site in siteInfos)
             {
-                siteTabAdd(site);
+                await siteTabAdd(site);
             }
             if (tabControl.TabCount >= 1)
             {
@@ -117,7 +118,7 @@ namespace TeldaVik.Forms
             Size = new System.Drawing.Size(mainFormSizeWidth, mainFormSizeHeight);
         }
 
-        private void siteAddBtn_Click(object sender, EventArgs e)
+        private async void siteAddBtn_Click(object sender, EventArgs e)
         {
 
             SiteAddForm siteAddForm = new SiteAddForm();
@@ -134,11 +135,12 @@ namespace TeldaVik.Forms
                 int siteNumber = siteService.insert(siteObj);
 
                 siteObj.SiteNumber = siteNumber;
-                siteTabAdd(siteObj);
+                await siteTabAdd(siteObj);
             }
+            siteAddForm.Dispose();
         }
 
-        private async void siteTabAdd(Site site)
+        private async Task siteTabAdd(Site site)
         {
 
             SiteTabPage tp = new SiteTabPage();
@@ -202,7 +204,7 @@ namespace TeldaVik.Forms
             {
                 Uri uri = new Uri(siteUrl);
                 string[] parts = uri.Authority.Split('.');
-                string checkParts = parts[parts.Length - 2] + "." + parts[parts.Length - 1];
+                string checkParts = string.Join(".", parts.Skip(parts.Length - 2));
                 bool addWww = false;
                 if (checkParts == "co.kr" ||
                     checkParts == "or.kr" ||
@@ -292,7 +294,7 @@ namespace TeldaVik.Forms
                         var input = document.createElement('input');
                         input.type = 'hidden';
                         input.name = decodeURIComponent(parts[0]);
-                        input.value = decodeURIComponent(parts[1]);
+                        input.value = decodeURIComponent(parts[1].replace(/\+/g, ' '));
                         form.appendChild(input);
                     }});
                     document.body.appendChild(form);
@@ -363,6 +365,7 @@ namespace TeldaVik.Forms
             {
                 siteService.delete(selectedTabPage.siteObj.SiteNumber);
                 tabControl.TabPages.Remove(selectedTabPage);
+                selectedTabPage.Dispose();
             }
         }
 
@@ -384,10 +387,11 @@ namespace TeldaVik.Forms
 
         private void mainFormInfoSave()
         {
-            reg.SetValue("mainFormSizeWidth", Size.Width.ToString());
-            reg.SetValue("mainFormSizeHeight", Size.Height.ToString());
-            reg.SetValue("mainFormLocationX", Location.X.ToString());
-            reg.SetValue("mainFormLocationY", Location.Y.ToString());
+            Rectangle bounds = WindowState == FormWindowState.Minimized ? RestoreBounds : Bounds;
+            reg.SetValue("mainFormSizeWidth", bounds.Width.ToString());
+            reg.SetValue("mainFormSizeHeight", bounds.Height.ToString());
+            reg.SetValue("mainFormLocationX", bounds.X.ToString());
+            reg.SetValue("mainFormLocationY", bounds.Y.ToString());
             reg.SetValue("mainFormTabSelectedIndex", tabControl.SelectedIndex.ToString());
         }
 
@@ -582,8 +586,8 @@ namespace TeldaVik.Forms
                 string targetURL = "http://www.portal.example";
                 string targetName = "_blank";
                 string targetFeature = "width=750,height=580,top=200,left=585,toolbar=no,location=no,scrollbars=yes,resizable=yes";
-                WebBrowser pickUpWebBrowser = (WebBrowser)((SiteTabPage)tabControl.Controls[1]).Controls["wb"];
-                pickUpWebBrowser.Document.Window.Open(targetURL, targetName, targetFeature, false).Focus();
+                WebView2 pickUpWebBrowser = (WebView2)((SiteTabPage)tabControl.Controls[1]).Controls["wb"];
+                pickUpWebBrowser.CoreWebView2.ExecuteScriptAsync($"window.open('{targetURL}', '{targetName}', '{targetFeature}')");
             }
             catch (Exception ex)
             {
