@@ -105,10 +105,10 @@ namespace TeldaVik.Data.Base
             List<Config> list = new List<Config>();
             foreach (var row in resultList)
             {
-                Config site = new Config();
-                site.Key = row["key"];
-                site.Value = row["value"];
-                list.Add(site);
+                Config config = new Config();
+                config.Key = row["key"];
+                config.Value = row["value"];
+                list.Add(config);
             }
 
             return list;
