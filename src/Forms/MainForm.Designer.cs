@@ -28,7 +28,7 @@ namespace TeldaVik.Forms
             this.siteRemoveBtn = new System.Windows.Forms.Button();
             this.siteAddBtn = new System.Windows.Forms.Button();
             this.topVersionPn = new System.Windows.Forms.Panel();
-            this.button1 = new System.Windows.Forms.Button();
+            this.remoteSupportBtn = new System.Windows.Forms.Button();
             this.configBtn = new System.Windows.Forms.Button();
             this.versionLb = new System.Windows.Forms.Label();
             this.exitBtn = new System.Windows.Forms.Button();
@@ -136,7 +136,7 @@ namespace TeldaVik.Forms
             // 
             // topVersionPn
             // 
-            this.topVersionPn.Controls.Add(this.button1);
+            this.topVersionPn.Controls.Add(this.remoteSupportBtn);
             this.topVersionPn.Controls.Add(this.configBtn);
             this.topVersionPn.Controls.Add(this.versionLb);
             this.topVersionPn.Controls.Add(this.exitBtn);
@@ -146,15 +146,15 @@ namespace TeldaVik.Forms
             this.topVersionPn.Size = new System.Drawing.Size(367, 27);
             this.topVersionPn.TabIndex = 2;
             // 
-            // button1
+            // remoteSupportBtn
             // 
-            this.button1.Location = new System.Drawing.Point(124, 4);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(65, 20);
-            this.button1.TabIndex = 5;
-            this.button1.Text = "원격지원";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.remoteSupportBtn.Location = new System.Drawing.Point(124, 4);
+            this.remoteSupportBtn.Name = "remoteSupportBtn";
+            this.remoteSupportBtn.Size = new System.Drawing.Size(65, 20);
+            this.remoteSupportBtn.TabIndex = 5;
+            this.remoteSupportBtn.Text = "원격지원";
+            this.remoteSupportBtn.UseVisualStyleBackColor = true;
+            this.remoteSupportBtn.Click += new System.EventHandler(this.remoteSupportBtn_Click);
             // 
             // configBtn
             // 
@@ -237,6 +237,6 @@ namespace TeldaVik.Forms
         private System.Windows.Forms.Button webReloadBtn;
         private System.Windows.Forms.Button webNextBtn;
         private System.Windows.Forms.Button webPrevBtn;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button remoteSupportBtn;
     }
 }

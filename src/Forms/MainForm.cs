@@ -574,12 +574,12 @@ namespace TeldaVik.Forms
             
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void remoteSupportBtn_Click(object sender, EventArgs e)
         {
             Process.Start("https://support.example/remote/");
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void portalWindowOpenBtn_Click(object sender, EventArgs e)
         {
             try
             {
@@ -595,7 +595,7 @@ namespace TeldaVik.Forms
             }
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void portalIeOpenBtn_Click(object sender, EventArgs e)
         {
             string targetURL = "http://www.portal.example";
             // 개인 박스 window.open 차단 해제를 위해 IE 브라우저를 연다.
